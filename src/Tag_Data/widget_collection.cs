@@ -3,9 +3,7 @@ using System.Windows.Forms;
 
 using Halo2Guerilla;
 using Halo2Guerilla.Controls;
-using Halo2Guerilla.C_Code;
 using Halo2Guerilla.Tag_Data;
-using SandBar;
 
 namespace Halo2Guerilla.Tag_Data {
     // .widget_collection
