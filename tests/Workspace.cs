@@ -67,6 +67,15 @@ namespace Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Hands the workspace a shortcut key as a key press does.
+        /// </summary>
+        public static void Key(Form1 workspace, Keys keys)
+        {
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(workspace, new object[] { Message.Create(workspace.Handle, 0x100, IntPtr.Zero, IntPtr.Zero), keys });
+            Application.DoEvents();
+        }
+
         public static T Find<T>(Control parent, Func<T, bool> fits) where T : Control
         {
             foreach (Control control in parent.Controls)
@@ -134,7 +143,7 @@ namespace Tests
         {
             workspace = Ui.Start();
             Ui.New(workspace, Tag.Type.decal);
-            Ui.Click(workspace, "File", "Close");
+            Ui.Key(workspace, Keys.Control | Keys.W);
             Assert.Empty(workspace.MdiChildren);
 
             string shown = null;

@@ -95,7 +95,19 @@ namespace TD.SandBar
         public Shortcut Shortcut
         {
             get { return (Shortcut)Item.ShortcutKeys; }
-            set { Item.ShortcutKeys = (Keys)value; }
+            set
+            {
+                Item.ShortcutKeys = (Keys)value;
+                // Mono takes in a shortcut when its item joins a menu, so an item already in one
+                // joins it again.
+                ToolStrip menu = Item.Owner;
+                if (menu != null)
+                {
+                    int index = menu.Items.IndexOf(Item);
+                    menu.Items.Remove(Item);
+                    menu.Items.Insert(index, Item);
+                }
+            }
         }
     }
 
