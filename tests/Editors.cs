@@ -52,7 +52,7 @@ namespace Tests
                 shown = string.Join(" ", about.Controls.OfType<Label>().Select(l => l.Text));
                 Ui.Press(about, "OK");
             });
-            Ui.Click(workspace, "Help", "About H2 Guerilla...");
+            Ui.Menu(workspace, "Help", null).DropDownItems[0].PerformClick();
             Assert.Equal("Editor " + typeof(Form1).Assembly.GetName().Version, shown);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is About);
         }
