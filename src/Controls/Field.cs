@@ -31,7 +31,7 @@ namespace Halo2Guerilla.Controls
         /// With a parse rule, text that the rule refuses goes back to the last good value when the
         /// field is left.
         /// </summary>
-        protected TextBox AddBox(string text, int width, Predicate<string> parse)
+        protected void AddBox(string text, int width, Predicate<string> parse)
         {
             TextBox box = new TextBox();
             box.Text = text;
@@ -48,7 +48,6 @@ namespace Halo2Guerilla.Controls
                         box.Text = good;
                 };
             }
-            return box;
         }
     }
 }
