@@ -36,6 +36,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ColorTableShowsFloatChannelsAsBytes()
+        {
+            color_table table = new color_table("c:\\halo2\\tags\\untitled");
+            table.data.color_variables.color = new _Color(1f, 0.5f, 0.25f, 0f);
+            using (Form form = new Form())
+            {
+                table.Show(form);
+                TextBox[] boxes = Ui.Boxes(form, "Color");
+                Assert.Equal(new[] { "255", "127", "63", "0" }, boxes.Select(b => b.Text));
+            }
+        }
+
+        [Fact]
         public void NewCancelledOpensNothing()
         {
             Ui.WhenShown(f => f is NewDialog, dialog => Ui.Press(dialog, "Cancel"));

@@ -19,12 +19,11 @@ namespace Halo2Guerilla.Tag_Data
         public void Show(Control parent)
         {
             Color c = new Color();
-            // Each channel goes through ToString and int.Parse, so a channel whose text is not a
-            // whole number throws here before any control is built.
-            int red = int.Parse(data.color_variables.color.Red.ToString());
-            int green = int.Parse(data.color_variables.color.Green.ToString());
-            int blue = int.Parse(data.color_variables.color.Blue.ToString());
-            int alpha = int.Parse(data.color_variables.color.Alpha.ToString());
+            // Each channel is a float from 0 to 1, scaled to a byte.
+            int red = (int)(data.color_variables.color.Red * 255);
+            int green = (int)(data.color_variables.color.Green * 255);
+            int blue = (int)(data.color_variables.color.Blue * 255);
+            int alpha = (int)(data.color_variables.color.Alpha * 255);
 
             // FromArgb takes alpha first and needs every channel in 0 to 255, or it throws.
             c = Color.FromArgb(alpha, red, green, blue);

@@ -370,19 +370,19 @@ namespace Halo2Guerilla.Tag_Data
           
             System.Drawing.Color col1 = new System.Drawing.Color();
 
-            // Each channel goes through its text form. int.Parse accepts only whole numbers, and
-            // FromArgb needs each value in 0 to 255, so the defaults of 0 give transparent black.
-            int r1 = int.Parse( data.point_states.lower_color.Red.ToString());
-            int g1 = int.Parse(data.point_states.lower_color.Green.ToString());
-            int b1 = int.Parse(data.point_states.lower_color.Blue.ToString());
-            int a1 = int.Parse(data.point_states.lower_color.Alpha.ToString());
+            // Each channel is a float from 0 to 1, scaled to the 0 to 255 that FromArgb needs, so
+            // the defaults of 0 give transparent black.
+            int r1 = (int)(data.point_states.lower_color.Red * 255);
+            int g1 = (int)(data.point_states.lower_color.Green * 255);
+            int b1 = (int)(data.point_states.lower_color.Blue * 255);
+            int a1 = (int)(data.point_states.lower_color.Alpha * 255);
             col1 = System.Drawing.Color.FromArgb( a1, r1, g1,b1);
 
             System.Drawing.Color col2 = new System.Drawing.Color();
-            int r2 = int.Parse(data.point_states.upper_color.Red.ToString());
-            int g2 = int.Parse(data.point_states.upper_color.Green.ToString());
-            int b2 = int.Parse(data.point_states.upper_color.Blue.ToString());
-            int a2 = int.Parse(data.point_states.upper_color.Alpha.ToString());
+            int r2 = (int)(data.point_states.upper_color.Red * 255);
+            int g2 = (int)(data.point_states.upper_color.Green * 255);
+            int b2 = (int)(data.point_states.upper_color.Blue * 255);
+            int a2 = (int)(data.point_states.upper_color.Alpha * 255);
             col2 = System.Drawing.Color.FromArgb(a2, r2, g2, b2);
 
             // From here on, controls go into the reflexive control instead of parent, and are
