@@ -298,15 +298,17 @@ namespace Halo2Guerilla
 
 		private void menuButtonItem1_Activate(object sender, System.EventArgs e)
 		{
-			NewDialog ND = new NewDialog();
-			// An editor opens only when the dialog returns OK; cancelling opens nothing.
-			if (ND.ShowDialog() == DialogResult.OK)
+			using (NewDialog ND = new NewDialog())
 			{
-				TagEditor te = new TagEditor(ND.selected_type);
-				// The editor must be an MDI child so it stays inside the workspace and is listed
-				// in the Window menu.
-				te.MdiParent = this;
-				te.Show();
+				// An editor opens only when the dialog returns OK; cancelling opens nothing.
+				if (ND.ShowDialog() == DialogResult.OK)
+				{
+					TagEditor te = new TagEditor(ND.selected_type);
+					// The editor must be an MDI child so it stays inside the workspace and is listed
+					// in the Window menu.
+					te.MdiParent = this;
+					te.Show();
+				}
 			}
 		}
 
@@ -412,16 +414,16 @@ namespace Halo2Guerilla
 
 		private void menuButtonItem18_Activate(object sender, System.EventArgs e)
 		{
-			About About = new About();
-			About.ShowDialog();
+			using (About About = new About())
+				About.ShowDialog();
 		}
 
 		private void menuButtonItem9_Activate(object sender, System.EventArgs e)
 		{
-			XBoxSyncer syncer = new XBoxSyncer();
-			if (syncer.ShowDialog() == DialogResult.OK)
-			{
-			}
+			using (XBoxSyncer syncer = new XBoxSyncer())
+				if (syncer.ShowDialog() == DialogResult.OK)
+				{
+				}
 		}
 	}
 }
