@@ -19,24 +19,30 @@ namespace Halo2Guerilla.Tag_Data
         {
             FileStream fs = new FileStream("c:\\halo2\\tags\\" + path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
             BinaryReader r = new BinaryReader(fs);
-            r.BaseStream.Position = OffsetInTag;
-            char[] type1 = r.ReadChars(4);
-            // The code is stored reversed. Any code other than the two below leaves type
-            // unchanged.
-            Array.Reverse(type1);
-            string t = new string(type1);
-            switch (t)
+            try
             {
-                case "itmc":
-                    type = Type.item_collection;
-                    break;
-                case "colo":
-                    type = Type.color_table;
-                    break;
+                r.BaseStream.Position = OffsetInTag;
+                char[] type1 = r.ReadChars(4);
+                // The code is stored reversed. Any code other than the two below leaves type
+                // unchanged.
+                Array.Reverse(type1);
+                string t = new string(type1);
+                switch (t)
+                {
+                    case "itmc":
+                        type = Type.item_collection;
+                        break;
+                    case "colo":
+                        type = Type.color_table;
+                        break;
+                }
+                ID = r.ReadInt32();
             }
-            ID = r.ReadInt32();
-            r.Close();
-            fs.Close();
+            finally
+            {
+                r.Close();
+                fs.Close();
+            }
         }
     }
 }
