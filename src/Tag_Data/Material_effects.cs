@@ -39,16 +39,16 @@ namespace Halo2Guerilla.Tag_Data
             // before it, and the panels would show in reverse order.
             reflexive.BringToFront();
 
-            Halo2Guerilla.Controls.Reflexive refl1 = new Halo2Guerilla.Controls.Reflexive("Impact Sounds", data.impact_options.impact_sounds);
-            refl1.Dock = System.Windows.Forms.DockStyle.Top;
+            Halo2Guerilla.Controls.Reflexive impactSounds = new Halo2Guerilla.Controls.Reflexive("Impact Sounds", data.impact_options.impact_sounds);
+            impactSounds.Dock = System.Windows.Forms.DockStyle.Top;
             // Impact Sounds is nested inside Impact Options and sits in the Impact Options panel
             // rather than directly in parent.
-            reflexive.populate(refl1);
-            refl1.BringToFront();
+            reflexive.populate(impactSounds);
+            impactSounds.BringToFront();
 
             reference = new Halo2Guerilla.Controls.Reference("impact sound");
             reference.Dock = System.Windows.Forms.DockStyle.Top;
-            refl1.populate(reference);
+            impactSounds.populate(reference);
             reference.BringToFront();
 
             // The stringg and enumm fields are reassigned for each new control, so after Show they
@@ -56,7 +56,7 @@ namespace Halo2Guerilla.Tag_Data
             // the panel that holds them.
             stringg = new Halo2Guerilla.Controls.String("material identifier");
             stringg.Dock = System.Windows.Forms.DockStyle.Top;
-            refl1.populate(stringg);
+            impactSounds.populate(stringg);
             stringg.BringToFront();
 
             enumm = new Halo2Guerilla.Controls.Enum("material identity");
@@ -68,11 +68,11 @@ namespace Halo2Guerilla.Tag_Data
                 if (data.impact_options.impact_sounds.material_identity.OptionName[t] != null)
                     enumm.additem(data.impact_options.impact_sounds.material_identity.OptionName[t]);
             enumm.Dock = System.Windows.Forms.DockStyle.Top;
-            refl1.populate(enumm);
+            impactSounds.populate(enumm);
             enumm.BringToFront();
 
             // A new Enum replaces the one held in enumm. The material identity control already
-            // added to refl1 is unaffected.
+            // added to impactSounds is unaffected.
             enumm = new Halo2Guerilla.Controls.Enum("sound type");
             // sound_type has 16 slots but only slots 0 and 1 are named, so the list shows exactly
             // two entries.
@@ -80,30 +80,30 @@ namespace Halo2Guerilla.Tag_Data
                 if (data.impact_options.impact_sounds.sound_type.OptionName[t] != null)
                     enumm.additem(data.impact_options.impact_sounds.sound_type.OptionName[t]);
             enumm.Dock = System.Windows.Forms.DockStyle.Top;
-            refl1.populate(enumm);
+            impactSounds.populate(enumm);
             enumm.BringToFront();
 
 
             // Impact Effects is a sibling of Impact Sounds under Impact Options. It is created
             // after Impact Sounds, so it docks below it.
-            Halo2Guerilla.Controls.Reflexive refl2 = new Halo2Guerilla.Controls.Reflexive("Impact Effects", data.impact_options.impact_effects);
-            refl2.Dock = System.Windows.Forms.DockStyle.Top;
-            reflexive.populate(refl2);
-            refl2.BringToFront();
+            Halo2Guerilla.Controls.Reflexive impactEffects = new Halo2Guerilla.Controls.Reflexive("Impact Effects", data.impact_options.impact_effects);
+            impactEffects.Dock = System.Windows.Forms.DockStyle.Top;
+            reflexive.populate(impactEffects);
+            impactEffects.BringToFront();
 
             reference = new Halo2Guerilla.Controls.Reference("impact effect #1");
             reference.Dock = System.Windows.Forms.DockStyle.Top;
-            refl2.populate(reference);
+            impactEffects.populate(reference);
             reference.BringToFront();
 
             reference = new Halo2Guerilla.Controls.Reference("impact effect #2");
             reference.Dock = System.Windows.Forms.DockStyle.Top;
-            refl2.populate(reference);
+            impactEffects.populate(reference);
             reference.BringToFront();
 
             stringg = new Halo2Guerilla.Controls.String("material identifier");
             stringg.Dock = System.Windows.Forms.DockStyle.Top;
-            refl2.populate(stringg);
+            impactEffects.populate(stringg);
             stringg.BringToFront();
 
             enumm = new Halo2Guerilla.Controls.Enum("material identity");
@@ -113,7 +113,7 @@ namespace Halo2Guerilla.Tag_Data
                 if (data.impact_options.impact_effects.material_identity.OptionName[t] != null)
                     enumm.additem(data.impact_options.impact_effects.material_identity.OptionName[t]);
             enumm.Dock = System.Windows.Forms.DockStyle.Top;
-            refl2.populate(enumm);
+            impactEffects.populate(enumm);
             enumm.BringToFront();
 
             // The title joins path and the tag type with a dot. For example, a path of "a\b" gives

@@ -155,15 +155,15 @@ namespace Halo2Guerilla.Tag_Data
             stringg.BringToFront();
 
             // This list is nested inside functions, so it is added with the outer list's populate,
-            // and its own fields go through __padding.
-            Controls.Reflexive __padding = new Controls.Reflexive("input (real numbers)", data.functions.input_real_numbers);
-            __padding.Dock = System.Windows.Forms.DockStyle.Top;
-            reflexive.populate(__padding);
-            __padding.BringToFront();
+            // and its own fields go through inputRealNumbers.
+            Controls.Reflexive inputRealNumbers = new Controls.Reflexive("input (real numbers)", data.functions.input_real_numbers);
+            inputRealNumbers.Dock = System.Windows.Forms.DockStyle.Top;
+            reflexive.populate(inputRealNumbers);
+            inputRealNumbers.BringToFront();
 
             bytee = new Controls.Byte("data");
             bytee.Dock = System.Windows.Forms.DockStyle.Top;
-            __padding.populate(bytee);
+            inputRealNumbers.populate(bytee);
             bytee.BringToFront();
 
             // This is added after the nested list so that it appears below it, which matches where
@@ -280,27 +280,27 @@ namespace Halo2Guerilla.Tag_Data
             reflexive.BringToFront();
 
             // Permutations is nested inside change colors, so its colour and name fields are
-            // populated through _padd and not through reflexive.
-            Controls.Reflexive _padd = new Controls.Reflexive("permutations", data.change_colors.permutations);
-            _padd.Dock = System.Windows.Forms.DockStyle.Top;
-            reflexive.populate(_padd);
-            _padd.BringToFront();
+            // populated through permutations and not through reflexive.
+            Controls.Reflexive permutations = new Controls.Reflexive("permutations", data.change_colors.permutations);
+            permutations.Dock = System.Windows.Forms.DockStyle.Top;
+            reflexive.populate(permutations);
+            permutations.BringToFront();
 
             // Both colour controls start from the default, all-zero System.Drawing.Color rather
             // than from the values held in Data.
             color = new Controls.Color(new System.Drawing.Color(), "lower color");
             color.Dock = System.Windows.Forms.DockStyle.Top;
-            _padd.populate(color);
+            permutations.populate(color);
             color.BringToFront();
 
             color = new Controls.Color(new System.Drawing.Color(), "upper color");
             color.Dock = System.Windows.Forms.DockStyle.Top;
-            _padd.populate(color);
+            permutations.populate(color);
             color.BringToFront();
 
             stringg = new Controls.String("name");
             stringg.Dock = System.Windows.Forms.DockStyle.Top;
-            _padd.populate(stringg);
+            permutations.populate(stringg);
             stringg.BringToFront();
 
             reflexive = new Controls.Reflexive("predicted resource", data.predicted_resource);
