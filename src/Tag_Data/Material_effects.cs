@@ -60,11 +60,10 @@ namespace Halo2Guerilla.Tag_Data
             stringg.BringToFront();
 
             enumm = new Halo2Guerilla.Controls.Enum("material identity");
-            // The bound must not exceed the length of OptionName, which is OptionCount, or the
-            // loop throws IndexOutOfRangeException. Only slots 0 to 94 are filled, and the null
-            // test skips the rest. Because those names are contiguous, each list position still
-            // matches its option index.
-            for (int t = 0; t < 200; t++)
+            // The loop runs to OptionCount, the length of OptionName. Only slots 0 to 94 are
+            // filled, and the null test skips the rest. Because those names are contiguous, each
+            // list position still matches its option index.
+            for (int t = 0; t < data.impact_options.impact_sounds.material_identity.OptionCount; t++)
                 if (data.impact_options.impact_sounds.material_identity.OptionName[t] != null)
                     enumm.additem(data.impact_options.impact_sounds.material_identity.OptionName[t]);
             enumm.Dock = System.Windows.Forms.DockStyle.Top;
@@ -76,7 +75,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm = new Halo2Guerilla.Controls.Enum("sound type");
             // sound_type has 16 slots but only slots 0 and 1 are named, so the list shows exactly
             // two entries.
-            for (int t = 0; t < 16; t++)
+            for (int t = 0; t < data.impact_options.impact_sounds.sound_type.OptionCount; t++)
                 if (data.impact_options.impact_sounds.sound_type.OptionName[t] != null)
                     enumm.additem(data.impact_options.impact_sounds.sound_type.OptionName[t]);
             enumm.Dock = System.Windows.Forms.DockStyle.Top;

@@ -230,9 +230,7 @@ namespace Halo2Guerilla.Tag_Data
 
 
             enumm = new Halo2Guerilla.Controls.Enum("render type");
-            // The bound of 16 must match the count passed to _Enum. A smaller OptionName array
-            // would throw IndexOutOfRangeException.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < data.render_type.OptionCount; i++)
             {
                 if ((data.render_type.OptionName[i] != null))
                 {
@@ -289,7 +287,7 @@ namespace Halo2Guerilla.Tag_Data
 
 
             enumm = new Halo2Guerilla.Controls.Enum("framebuffer blend function");
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < data.framebuffer_blend_function.OptionCount; i++)
             {
                 if ((data.framebuffer_blend_function.OptionName[i] != null))
                 {
@@ -301,7 +299,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm.BringToFront();
 
             enumm = new Halo2Guerilla.Controls.Enum("framebuffer fade mode");
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < data.framebuffer_fade_mode.OptionCount; i++)
             {
                 if ((data.framebuffer_fade_mode.OptionName[i] != null))
                 {
@@ -337,7 +335,7 @@ namespace Halo2Guerilla.Tag_Data
 
             enumm = new Halo2Guerilla.Controls.Enum("Anchor");
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < data.Anchor.OptionCount; i++)
             {
                 if ((data.Anchor.OptionName[i] != null))
                 {
