@@ -18,7 +18,6 @@ namespace Halo2Guerilla.Tag_Data
         }
         public void Show(Control parent)
         {
-            Color c = new Color();
             // Each channel is a float from 0 to 1, scaled to a byte.
             int red = (int)(data.color_variables.color.Red * 255);
             int green = (int)(data.color_variables.color.Green * 255);
@@ -26,7 +25,7 @@ namespace Halo2Guerilla.Tag_Data
             int alpha = (int)(data.color_variables.color.Alpha * 255);
 
             // FromArgb takes alpha first and needs every channel in 0 to 255, or it throws.
-            c = Color.FromArgb(alpha, red, green, blue);
+            Color c = Color.FromArgb(alpha, red, green, blue);
 
             this.reflexive = new Controls.Reflexive("Color Variables", data.color_variables);
             this.reflexive.Dock = DockStyle.Top;

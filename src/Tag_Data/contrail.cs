@@ -232,7 +232,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm = new Halo2Guerilla.Controls.Enum("render type");
             for (int i = 0; i < data.render_type.OptionCount; i++)
             {
-                if ((data.render_type.OptionName[i] != null))
+                if (data.render_type.OptionName[i] != null)
                 {
                     enumm.additem(data.render_type.OptionName[i]);
                 }
@@ -289,7 +289,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm = new Halo2Guerilla.Controls.Enum("framebuffer blend function");
             for (int i = 0; i < data.framebuffer_blend_function.OptionCount; i++)
             {
-                if ((data.framebuffer_blend_function.OptionName[i] != null))
+                if (data.framebuffer_blend_function.OptionName[i] != null)
                 {
                     enumm.additem(data.framebuffer_blend_function.OptionName[i]);
                 }
@@ -301,7 +301,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm = new Halo2Guerilla.Controls.Enum("framebuffer fade mode");
             for (int i = 0; i < data.framebuffer_fade_mode.OptionCount; i++)
             {
-                if ((data.framebuffer_fade_mode.OptionName[i] != null))
+                if (data.framebuffer_fade_mode.OptionName[i] != null)
                 {
                     enumm.additem(data.framebuffer_fade_mode.OptionName[i]);
                 }
@@ -337,7 +337,7 @@ namespace Halo2Guerilla.Tag_Data
 
             for (int i = 0; i < data.Anchor.OptionCount; i++)
             {
-                if ((data.Anchor.OptionName[i] != null))
+                if (data.Anchor.OptionName[i] != null)
                 {
                     enumm.additem(data.Anchor.OptionName[i]);
                 }
@@ -366,22 +366,19 @@ namespace Halo2Guerilla.Tag_Data
             parent.Controls.Add(reflexive);
             reflexive.BringToFront();
           
-            System.Drawing.Color col1 = new System.Drawing.Color();
-
             // Each channel is a float from 0 to 1, scaled to the 0 to 255 that FromArgb needs, so
             // the defaults of 0 give transparent black.
             int r1 = (int)(data.point_states.lower_color.Red * 255);
             int g1 = (int)(data.point_states.lower_color.Green * 255);
             int b1 = (int)(data.point_states.lower_color.Blue * 255);
             int a1 = (int)(data.point_states.lower_color.Alpha * 255);
-            col1 = System.Drawing.Color.FromArgb( a1, r1, g1,b1);
+            System.Drawing.Color lowerColor = System.Drawing.Color.FromArgb( a1, r1, g1,b1);
 
-            System.Drawing.Color col2 = new System.Drawing.Color();
             int r2 = (int)(data.point_states.upper_color.Red * 255);
             int g2 = (int)(data.point_states.upper_color.Green * 255);
             int b2 = (int)(data.point_states.upper_color.Blue * 255);
             int a2 = (int)(data.point_states.upper_color.Alpha * 255);
-            col2 = System.Drawing.Color.FromArgb(a2, r2, g2, b2);
+            System.Drawing.Color upperColor = System.Drawing.Color.FromArgb(a2, r2, g2, b2);
 
             // From here on, controls go into the reflexive control instead of parent, and are
             // still ordered by BringToFront.
@@ -413,13 +410,13 @@ namespace Halo2Guerilla.Tag_Data
             reflexive.populate(floatt);
             floatt.BringToFront();
 
-            // col1 and col2 must be built before these two controls, which take a
+            // lowerColor and upperColor must be built before these two controls, which take a
             // System.Drawing.Color.
-            color = new Halo2Guerilla.Controls.Color(col1, "lower color");
+            color = new Halo2Guerilla.Controls.Color(lowerColor, "lower color");
             color.Dock = DockStyle.Top;
             reflexive.populate(color);
             color.BringToFront();
-            color = new Halo2Guerilla.Controls.Color(col2, "upper color");
+            color = new Halo2Guerilla.Controls.Color(upperColor, "upper color");
             color.Dock = DockStyle.Top;
             reflexive.populate(color);
             color.BringToFront();

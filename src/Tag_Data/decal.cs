@@ -136,7 +136,7 @@ namespace Halo2Guerilla.Tag_Data
             // listed.
             for (int i = 0; i < data.type.OptionCount; i++)
             {
-                if ((data.type.OptionName[i] != null))
+                if (data.type.OptionName[i] != null)
                 {
                     enumm.additem(data.type.OptionName[i]);
                 }
@@ -148,7 +148,7 @@ namespace Halo2Guerilla.Tag_Data
             enumm = new Halo2Guerilla.Controls.Enum("layer");
             for (int i = 0; i < data.layer.OptionCount; i++)
             {
-                if ((data.layer.OptionName[i] != null))
+                if (data.layer.OptionName[i] != null)
                 {
                     enumm.additem(data.layer.OptionName[i]);
                 }
